@@ -1,0 +1,12 @@
+namespace JALBETRO
+  {
+   public class Xibalbá
+                 {
+                  public Xibalbá()
+                           {
+                           }
+                  public void Uku_Pacha(string instrucciones)
+                           {
+                           }
+                 }
+  }
