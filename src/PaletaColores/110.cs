@@ -248,7 +248,6 @@ muestreColores ();
 
 public virtual void muestreColores ()
 {
-graf.DrawImage (bm, 0, 0);
 graf.FillRectangle (pincel, 0, 155, 30, 30);		
 graf.DrawRectangle (lápiz, 0, 155, 30, 30);
 Refresh ();

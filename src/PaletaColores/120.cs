@@ -159,7 +159,7 @@ public virtual void RatónS (Object nc, MouseEventArgs paq)
 Arrastre.set("no");
 argumentos.h.set(this.Location.X + h);
 argumentos.k.set(this.Location.Y + k);
-argumentos.ángulo.set((ángulo2 - ángulo1) * 180
+argumentos.ángulo.set(ánguloAcumulado * 180
 /Math.PI); 
 EventHandler eventHandlerTemp = f;
 	if (eventHandlerTemp != null)

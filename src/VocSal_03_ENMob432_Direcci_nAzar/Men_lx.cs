@@ -210,7 +210,7 @@ namespace ENMob432_03_DirecciónAzar
 			}
 			graficador.DrawString("http://menu-demo.example",letraMenú,pincel,(float)50,(float)6);
 			graficador.DrawString(selección,letraMenú,PincelSelección,(float)50,(float)26);
-			PictureBoxMenú.Image=ImagenMenú;
+			ch.Graphics.DrawImage(ImagenMenú,0,0);
 		}
 
 		public virtual void Comando()
