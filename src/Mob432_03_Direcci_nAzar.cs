@@ -65,10 +65,10 @@ namespace ENMob432_03_DirecciónAzar
                            }     
                   public virtual void aTrabajar(System.Object nc, System.EventArgs ch)
                            {
-                            if(x0<0 || x1<0 ) dx.set(dx*-1);
-                            if(x2>ClientRectangle.Width || x3>ClientRectangle.Width  ) dx.set(dx*-1);
-                            if(y0<0 || y3<0 ) dy.set(dy*-1);
-                            if(y1>ClientRectangle.Height || y2>ClientRectangle.Height  ) dy.set(dy*-1);
+                            if(x0<0 || x1<0 ) dx.set(Math.Abs((double)dx));
+                            if(x2>ClientRectangle.Width || x3>ClientRectangle.Width  ) dx.set(-Math.Abs((double)dx));
+                            if(y0<0 || y3<0 ) dy.set(Math.Abs((double)dy));
+                            if(y1>ClientRectangle.Height || y2>ClientRectangle.Height  ) dy.set(-Math.Abs((double)dy));
                             if((c%nd)<nd/2)
                                           {x0.set(x0+dx); y0.set(y0+dy); x2.set(x2+dx); y2.set(y2+dy);}
                             else

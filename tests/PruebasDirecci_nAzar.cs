@@ -23,11 +23,14 @@ namespace ENMob432_03_DirecciónAzar
                             Assert.Equal(102.0, Valor(ventana.X[0]));
                             Assert.Equal(102.0, Valor(ventana.Y[0]));
                             Assert.NotEqual(Valor(ventana.X[0]), Valor(ventana.X[10]));
-                            ventana.x2=ventana.ClientRectangle.Width+1;
+                            ventana.x2=ventana.ClientRectangle.Width+5;
                             ventana.aTrabajar(ventana.t, EventArgs.Empty);
                             Assert.Equal(-2.0, (double)ventana.dx);
                             Assert.Equal(100.0, (double)ventana.x0);
                             Assert.Equal(104.0, (double)ventana.y0);
+                            ventana.aTrabajar(ventana.t, EventArgs.Empty);
+                            Assert.Equal(-2.0, (double)ventana.dx);
+                            Assert.Equal(98.0, (double)ventana.x0);
                             ventana.Dispose();
                            }
 
