@@ -43,10 +43,16 @@ namespace ENMob432_03_DirecciónAzar
                             Assert.Equal(new Size(150,200), menú.Size);
                             menú.MenúPresionado(menú,Ratón(10,138));
                             menú.MenúSoltado(menú,Ratón(10,138));
+                            menú.MenúPresionado(menú,Ratón(10,138));
+                            menú.MenúMovido(menú,Ratón(10,135));
+                            menú.MenúSoltado(menú,Ratón(10,135));
+                            menú.MenúPresionado(menú,Ratón(10,140));
+                            menú.MenúMovido(menú,Ratón(10,120));
+                            menú.MenúSoltado(menú,Ratón(10,120));
                             menú.ClickEnBotónMenú(menú,EventArgs.Empty);
                             Assert.Equal(new Size(50,50), menú.Size);
                             menú.ClickEnBotónCerrar(menú,EventArgs.Empty);
-                            Assert.Equal(new[] {"Menú","Rotar","Menú","Cerrar"}, textos.ToArray());
+                            Assert.Equal(new[] {"Menú","Rotar","Rotar","seleccione","Menú","Cerrar"}, textos.ToArray());
                            }
 
                   [Fact]
@@ -75,6 +81,8 @@ namespace ENMob432_03_DirecciónAzar
                             Assert.Equal(220.0, (double)recibido.x);
                             Assert.Equal(40.0, (double)recibido.y);
                             Assert.Equal(1.0, (double)recibido.id);
+                            nodo.vaya_a(100,50);
+                            Assert.Equal(new Point(100,50), nodo.Location);
                            }
 
                   [Fact]
@@ -94,6 +102,11 @@ namespace ENMob432_03_DirecciónAzar
                             x.set(GX[2]); y.set(GY[2]);
                             Assert.Equal(10.0, (double)x, 9);
                             Assert.Equal(30.0, (double)y, 9);
+                            ArrayList HX=new ArrayList{10,30,30,10}, HY=new ArrayList{10,10,30,30};
+                            new Poli(HX,HY).Rote(Math.PI/2);
+                            x.set(HX[0]); y.set(HY[0]);
+                            Assert.Equal(30.0, (double)x, 9);
+                            Assert.Equal(10.0, (double)y, 9);
                            }
 
                   [Fact]

@@ -163,13 +163,17 @@ namespace ENMob432_03_DirecciónAzar
 		{
 			MenúArrastre.set("no");
 			Console.WriteLine("Arrastrado aumentó: ("+xya+", "+yya+")");
-			if(Math.Abs((short)(byte)yya)<Altosub)
+			if(Math.Abs((int)yya)<Altosub)
 			{
 				argumentos.x_cursor=ch.X;
 				argumentos.y_cursor=ch.Y;
 				argumentos.texto=selección;
 			}
-			else selección.set("seleccione");
+			else
+			{
+				selección.set("seleccione");
+				argumentos.texto=selección;
+			}
 			Comando();
 		}
 

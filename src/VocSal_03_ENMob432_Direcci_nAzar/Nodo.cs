@@ -80,6 +80,7 @@ namespace ENMob432_03_DirecciónAzar
 		{
 			x.set(xe);
 			y.set(ye);
+			this.Location=new Point(x,y);
 		}
 
 		public virtual void deme_posicion(out Cantidad x,out Cantidad y) // Entregue la ubicación del nodo.

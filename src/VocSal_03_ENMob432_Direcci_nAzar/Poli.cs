@@ -31,6 +31,15 @@ namespace ENMob432_03_DirecciónAzar
 			ángulo.set(0);
 			GX=GXE;
 			GY=GYE;
+			for(i.set(0);i<=GX.Count-1;i.set(i+1))
+			{
+				x.set(GX[i]);
+				y.set(GY[i]);
+				sumax.set(sumax+x);
+				sumay.set(sumay+y);
+			}
+			xc.set(sumax/i);
+			yc.set(sumay/i);
 		}
 
 		public virtual void AgregueVértice(object xv,object yv)
