@@ -17,22 +17,7 @@ namespace ENMob432_03_DirecciónAzar
 {
 public class Rotorlx:UserControl
 {
-	private EventHandler f;
-	public event EventHandler clic
-	{
-		[System.Runtime.CompilerServices.MethodImpl
-			(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		add
-		{
-		f += value;
-		}
-		[System.Runtime.CompilerServices.MethodImpl
-			(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		remove
-		{
-		f -= value;
-		}
-	}
+	public event EventHandler clic;
 		public Cantidad áng = new Cantidad(0);
 		public Cantidad ángulo = new Cantidad(0);
 		public Cantidad ángulo1 = new Cantidad(0);
@@ -69,13 +54,12 @@ public class Rotorlx:UserControl
 	public Rotorlx ():
 		base()
 	{
-		sino.set((int)(-1));
-		h.set((int) 30);
-		k.set((int) 30);
-		radioArrastre.set((int) 20);
+		sino.set(-1);
+		h.set(30);
+		k.set(30);
+		radioArrastre.set(20);
 		radioGiro.set(h);
-		Size taño = new Size(((int) (2 * h)), ((int) (2 * h)));		
-		this.Size = taño;
+		this.Size = new Size((int)(2 * h), (int)(2 * h));
 		BrochaArrastre.Color = Color.FromArgb(-1242497190);
 		BrochaGiro.Color = Color.FromArgb(1239154723);
 		Arrastre.set("no");
@@ -108,7 +92,7 @@ public virtual void RatónP (Object nc, MouseEventArgs paq)
 	Console.WriteLine( paq.X+" rotor "+ paq.Y);
 	if (paq.Button == MouseButtons.Right)
 	{
-	sino.set((int)(sino * (-1)));
+	sino.set(sino * (-1));
 	}
 if (Math.Pow(paq.X - h,2) + Math.Pow(paq.Y - k,2) < Math.Pow(radioGiro,2))
 	{
@@ -136,11 +120,8 @@ y.set(paq.Y);
 	{
 	h.set(paq.X - dx);
 	k.set(paq.Y - dy);
-	Point nPosición;
-	Point a = this.Location;
-	nPosición = new Point(a.X + h - radioGiro, this.Location.Y + k
-				- radioGiro);								
-	this.Location = nPosición;
+	this.Location = new Point(this.Location.X + h - radioGiro, this.Location.Y + k
+				- radioGiro);
 			}                        
 	else if (Arrastre == "giro")
 			{   
@@ -161,10 +142,9 @@ argumentos.h.set(this.Location.X + h);
 argumentos.k.set(this.Location.Y + k);
 argumentos.ángulo.set(ánguloAcumulado * 180
 /Math.PI); 
-EventHandler eventHandlerTemp = f;
-	if (eventHandlerTemp != null)
+	if (clic != null)
 	{
-eventHandlerTemp(this, argumentos);
+clic(this, argumentos);
 	}
 }
 }
