@@ -34,16 +34,14 @@ namespace ENMob432_03_DirecciónAzar
 		x.set (0);
 		y.set (0);
 
-    graf = Graphics.FromImage((System.Drawing.Image)bm);
+    graf = Graphics.FromImage(bm);
 
 		delta.set (5);
-		Rectangle baremath = new Rectangle (204, 0, 18, 256);
-		barralfa.Bounds = baremath;
+		barralfa.Bounds = new Rectangle (204, 0, 18, 256);
 		barralfa.Maximum = 255;
 		barralfa.Value = 255;
 		alfa.set (255);
-		Size taño = new Size (230, 320);
-		this.Size = taño;
+		this.Size = new Size (230, 320);
 
 		Controls.Add (barralfa);
 		barralfa.ValueChanged += new EventHandler (this.CambiarAlfa);		
@@ -63,7 +61,6 @@ int ki;
 		{
 		bytes[ki] = 0;
 		}
-int entero = 0;
 i = 0;
     		while (i <= 255)
     		{
@@ -255,7 +252,7 @@ Refresh ();
 
 public virtual void CambiarAlfa (Object nc, EventArgs ch)	
 {
-alfa.set ((int) barralfa.Value);
+alfa.set (barralfa.Value);
 genere_paleta ();
 }
 
@@ -272,7 +269,7 @@ muestreColores ();
 Refresh ();
 }
 
-public virtual void repin (Object xx, PaintEventArgs ch)
+public virtual void repin (Object nc, PaintEventArgs ch)
 {
 ch.Graphics.DrawImage (bm, 0, 0);
 }
