@@ -41,15 +41,11 @@ namespace ENMob432_03_DirecciónAzar
                             t.Tick+=new EventHandler(aTrabajar);
                             this.Paint+=new PaintEventHandler(Pintar);
                             t.Enabled=true;
-                            Random i=new Random();
+                            Random azar=new Random();
                             dx.set(2);
                             dy.set(2);
-                            dx.set(i.Next(-1,2)*dx);
-                            dy.set(i.Next(-1,2)*dy);
-                            Cantidad w=new Cantidad(0);
-                            Cantidad h=new Cantidad(0);
-                            w.set(this.ClientRectangle.Width/2);
-                            h.set(ClientRectangle.Height/2);
+                            dx.set(azar.Next(-1,2)*dx);
+                            dy.set(azar.Next(-1,2)*dy);
                             x0.set(100);
                             y0.set(100);
                             x1.set(100);
