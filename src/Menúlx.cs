@@ -80,7 +80,7 @@ namespace ENMob432_03_DirecciónAzar
 			this.Controls.Add(PictureBoxMenú);
 			graficador=Graphics.FromImage(ImagenMenú);
 			botónMenú.Size=new Size(42,20);
-			botónMenú.Location=new System.Drawing.Point(4,26);
+			botónMenú.Location=new Point(4,26);
 			botónMenú.Text="Menú";
 			botónCerrar.Size=new Size(20,20);
 			botónCerrar.Location=new Point(26,4);
@@ -185,7 +185,7 @@ namespace ENMob432_03_DirecciónAzar
 
 		public virtual void TeclaExterna(Caracter tecla)
 		{
-			Console.WriteLine((string)tecla);
+			Console.WriteLine(tecla);
 			ControlDeAvanceDelMenú();
 		}
 
@@ -212,8 +212,8 @@ namespace ENMob432_03_DirecciónAzar
 				graficador.DrawRectangle(lápiz,x,y,Anchosub,Altosub);
 				graficador.DrawString(menú,letra,pincel,(float)x,(float)(y-1));
 			}
-			graficador.DrawString("http://menu-demo.example",letraMenú,pincel,(float)50,(float)6);
-			graficador.DrawString(selección,letraMenú,PincelSelección,(float)50,(float)26);
+			graficador.DrawString("http://menu-demo.example",letraMenú,pincel,50,6);
+			graficador.DrawString(selección,letraMenú,PincelSelección,50,26);
 			ch.Graphics.DrawImage(ImagenMenú,0,0);
 		}
 
