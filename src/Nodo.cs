@@ -72,7 +72,7 @@ namespace ENMob432_03_DirecciónAzar
 			this.BackColor=Color.Transparent;
 			ch.Graphics.FillEllipse(pincelNodo,0,0,tamaño.Width-1,tamaño.Height-1);
 			ch.Graphics.DrawEllipse(lápiz,0,0,tamaño.Width-1,tamaño.Height-1);
-			ch.Graphics.DrawString(nombre,letra,pincel,(float)5,(float)2);
+			ch.Graphics.DrawString(nombre,letra,pincel,5,2);
 			ch.Graphics.DrawLine(lápiz,0,0,tamaño.Width-1,tamaño.Height-1);
 		}
 

@@ -67,11 +67,9 @@ namespace ENMob432_03_DirecciónAzar
 			{
 				Cantidad u=new Cantidad(0);
 				Cantidad v=new Cantidad(0);
-				Point P_aux;
 				u.set(GX[i]);
 				v.set(GY[i]);
-				P_aux=new Point((int)u,(int)v);
-				A[i]=P_aux;
+				A[i]=new Point((int)u,(int)v);
 			}
 			g.FillPolygon(pincelAmarillo,A);
 			g.DrawPolygon(LápizAzul,A);
