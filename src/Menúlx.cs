@@ -167,13 +167,9 @@ namespace ENMob432_03_DirecciónAzar
 			{
 				argumentos.x_cursor=ch.X;
 				argumentos.y_cursor=ch.Y;
-				argumentos.texto=selección;
 			}
-			else
-			{
-				selección.set("seleccione");
-				argumentos.texto=selección;
-			}
+			else selección.set("seleccione");
+			argumentos.texto=selección;
 			Comando();
 		}
 
